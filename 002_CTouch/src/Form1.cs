@@ -69,7 +69,7 @@ namespace CTouch
                     // DoEvents lets the Invoke-ed replies from earlier requests be drawn while the
                     // loop is still sending.
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)dgvCurtain.CurrentRow.Index, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)dgvCurtain.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -87,7 +87,7 @@ namespace CTouch
                 for (int i = (int)nudCurtain_From.Value; i <= (int)nudCurtain_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -104,7 +104,7 @@ namespace CTouch
                 for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)dgvAC.CurrentRow.Index, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)dgvAC.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -120,7 +120,7 @@ namespace CTouch
                 for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -137,7 +137,7 @@ namespace CTouch
                 for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Light, (byte)dgvLight.CurrentRow.Index, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)dgvLight.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -153,7 +153,7 @@ namespace CTouch
                 for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Light, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -266,7 +266,7 @@ namespace CTouch
                 for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Scene, (byte)dgvSceneMode.CurrentRow.Index, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)dgvSceneMode.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -282,7 +282,7 @@ namespace CTouch
                 for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
                 {
                     Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Scene, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.UDP);
+                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
                 }
             }
 
@@ -294,12 +294,12 @@ namespace CTouch
             // The address is changed from the last detected one to the values in the text boxes.
             // After a fresh detect with no reply, the old address is still 0.0. A non-numeric
             // entry, or one above 255, makes byte.Parse throw.
-            com.Modify_Address(subnetID_Old, deviceID_Old, byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.PortType.UDP);
+            com.Modify_Address(subnetID_Old, deviceID_Old, byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.PortType.PT_LAN);
         }
         void Form1_Load(object sender, EventArgs e)
         {
             com.localIPAddress = "0.0.0.0";
-            com.InitSocket(SYSAVEX.PortType.UDP);
+            com.InitSocket(SYSAVEX.PortType.PT_LAN);
             com.DataArrival += new SYSAVEX.Communication.DataArrivalHandler(com_DataArrival);
 
             DB.Open(DB.ConnectType.ct_OLE);
@@ -357,7 +357,7 @@ namespace CTouch
         {
             switch (ocr)
             {
-                case SYSAVEX.OperateCodeResponse.Detect_Address_Response:
+                case SYSAVEX.OperateCodeResponse.OCR_BASE_DETECT_ADDRESS:
                     // The detect reply carries the panel's subnet in byte 0 and device ID in byte
                     // 1. Both are kept as the "old" address for a later modify.
                     subnetID_Old = addtional[0];
@@ -365,9 +365,9 @@ namespace CTouch
                     txtSubnetID.Text = addtional[0].ToString();
                     txtDeviceID.Text = addtional[1].ToString();
                     break;
-                case SYSAVEX.OperateCodeResponse.Modify_Address_Response:
+                case SYSAVEX.OperateCodeResponse.OCR_BASE_MODIFY_ADDRESS:
                     break;
-                case SYSAVEX.OperateCodeResponse.SettingsOfSpecifyCommand_Response:
+                case SYSAVEX.OperateCodeResponse.OCR_CTOUCH_READ_SETTINGS_OF_SPECIFY_COMMAND:
                     DataGridView dgvCommand = new DataGridView();
                     // The target grid is picked from the tab that is selected when the reply
                     // arrives, not the tab that sent the request. A reply that comes in after the
@@ -428,13 +428,7 @@ namespace CTouch
                         dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells[11].Value = parameter3;
                     }
                     break;
-                case SYSAVEX.OperateCodeResponse.Modify_SettingsOfSpecifyCmmand_Response:
-                    break;
-                case SYSAVEX.OperateCodeResponse.Read_Timetable_Response:
-                    
-                    break;
-                case SYSAVEX.OperateCodeResponse.Write_Timetable_Response:
-
+                case SYSAVEX.OperateCodeResponse.OCR_CTOUCH_WRITE_SETTINGS_OF_SPECIFY_COMMAND:
                     break;
             }
         }
@@ -753,7 +747,7 @@ namespace CTouch
             // comes back.
             subnetID_Old = 0;
             deviceID_Old = 0;
-            com.Detect_Address(SYSAVEX.PortType.UDP);
+            com.Detect_Address(SYSAVEX.PortType.PT_LAN);
         }
     }
 }

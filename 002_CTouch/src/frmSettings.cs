@@ -122,7 +122,7 @@ namespace CTouch
             try
             {
                 com.localIPAddress = "0.0.0.0";
-                Boolean bInit = com.InitSocket(PortType.SYSAVEX_RS232);
+                Boolean bInit = com.InitSocket(PortType.PT_LAN);
 
                 com.DataArrival += new SYSAVEX.Communication.DataArrivalHandler(com_DataArrival);
 
@@ -174,8 +174,6 @@ namespace CTouch
                 {
                     switch (ocr)
                     {
-                        case OperateCodeResponse.ReadCT_ScenesStatus:
-                            break;
                         default:
                             break;
                     }
@@ -3071,7 +3069,7 @@ namespace CTouch
                         Byte.Parse(dr.Cells["colParameter2ID"].Value.ToString()),
                         Byte.Parse(dr.Cells["colParameter3ID_High"].Value.ToString()),
                         Byte.Parse(dr.Cells["colParameter3ID_Low"].Value.ToString()),
-                        PortType.SYSAVEX_RS232);
+                        PortType.PT_LAN);
                     i++;
                 }
 
