@@ -364,6 +364,7 @@ namespace CTouch
                     deviceID_Old = addtional[1];
                     txtSubnetID.Text = addtional[0].ToString();
                     txtDeviceID.Text = addtional[1].ToString();
+                    btnSaveAddress.Enabled = true;
                     break;
                 case SYSAVEX.OperateCodeResponse.OCR_BASE_MODIFY_ADDRESS:
                     break;
@@ -514,7 +515,7 @@ namespace CTouch
                         parameter2 = GetKeyFunctionDesc("On Off", parameter2_Byte) + "(Switch Status)";
                         break;
                     case 89:
-                        parameter1 = parameter1_Byte.ToString() + "(Cannel No.)";
+                        parameter1 = parameter1_Byte.ToString() + "(Channel No.)";
                         parameter2 = parameter2_Byte.ToString() + "(Intensity %)";
                         parameter3 = ((parameter3_High_Byte * 256 + parameter3_Low_Byte) / 60) + ":" + ((parameter3_High_Byte * 256 + parameter3_Low_Byte) % 60) + "(Running time(mm:ss))";
                         break;
@@ -633,10 +634,10 @@ namespace CTouch
                                 parameter2 = GetKeyFunctionDesc("On Off", parameter2_Byte) + "(Switch Status)";
                                 break;
                             case 21:
-                                parameter2 = GetKeyFunctionDesc("Floor Heating Mode", parameter2_Byte) + "(Switch Status)";
+                                parameter2 = GetKeyFunctionDesc("Floor Heating Mode", parameter2_Byte);
                                 break;
                             case 22:
-                                parameter2 = parameter2_Byte.ToString() + "(Page no.)";
+                                parameter2 = parameter2_Byte.ToString();
                                 break;
                         }
                         break;
@@ -714,10 +715,10 @@ namespace CTouch
                                         }
                                         break;
                                     case 2:
-                                        parameter3 = GetKeyFunctionDesc("Reduce/Raise VOL", parameter3_Low_Byte);
+                                        parameter3 = GetKeyFunctionDesc("Reduce/Raise VOL", parameter3_High_Byte);
                                         break;
                                     case 3:
-                                        parameter3 = GetKeyFunctionDesc("Reduce/Raise VOL", parameter3_Low_Byte);
+                                        parameter3 = GetKeyFunctionDesc("Reduce/Raise VOL", parameter3_High_Byte);
                                         break;
                                 }
                                 break;

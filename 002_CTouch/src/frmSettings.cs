@@ -1780,7 +1780,7 @@ namespace CTouch
                         {
                             strTemp = "0(Intensity %)";
                         }
-                        Int32.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out nCollect);
+                        Int32.TryParse(strTemp.Substring(0, strTemp.IndexOf("(")), out nCollect);
                         if (nCollect == -1)
                         {
                             dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = "0";
