@@ -109,41 +109,41 @@ namespace CTouch.Tests
     }
 
     /// <summary>
-    /// Works a modal window from a timer while it runs: answers every message box (keeping its
-    /// caption and text), and runs the steps one after another, each until it returns true.
+    /// Works a modal window from timers while it runs: one answers every message box (keeping
+    /// its caption and text), the other runs the steps one after another, each until it returns
+    /// true. Two timers, as a busy timer does not tick again until its handler returns.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
         public readonly List<String> Messages = new List<String>();
         public Exception Error;
         private readonly Queue<Func<bool>> steps;
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer stepTimer = new System.Windows.Forms.Timer();
         private readonly Stopwatch clock = Stopwatch.StartNew();
-        private bool busy;
 
         public Dialogs(params Func<bool>[] steps)
         {
             this.steps = new Queue<Func<bool>>(steps);
-            timer.Interval = 50;
-            timer.Tick += Tick;
-            timer.Start();
+            boxTimer.Interval = 50;
+            boxTimer.Tick += AnswerBoxes;
+            boxTimer.Start();
+            stepTimer.Interval = 50;
+            stepTimer.Tick += RunStep;
+            stepTimer.Start();
         }
 
-        private void Tick(object sender, EventArgs e)
+        private void AnswerBoxes(object sender, EventArgs e)
         {
-            Form[] open = Application.OpenForms.Cast<Form>().ToArray();
-            Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-            if (box != null)
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
             {
                 Messages.Add(box.Text + ": " + Harness.Get<String>(box, "msgbox_text"));
                 box.Close();
-                return;
             }
-            if (busy)
-            {
-                return;
-            }
-            busy = true;
+        }
+
+        private void RunStep(object sender, EventArgs e)
+        {
             try
             {
                 if (steps.Count > 0 && clock.ElapsedMilliseconds > 15000)
@@ -159,17 +159,17 @@ namespace CTouch.Tests
             {
                 Error = ex;
                 steps.Clear();
-                foreach (Form f in open.OfType<frmSettings>())
+                foreach (Form f in Application.OpenForms.OfType<frmSettings>().ToArray())
                 {
                     f.Close();
                 }
             }
-            busy = false;
         }
 
         public void Dispose()
         {
-            timer.Dispose();
+            boxTimer.Dispose();
+            stepTimer.Dispose();
             if (Error != null)
             {
                 throw new Exception("a dialog step failed", Error);
