@@ -1,6 +1,7 @@
 -- The KeyFunction table: the texts of the panel's key types and parameters.
 -- CTouch.db is made from this script when it is not there yet; delete CTouch.db to make it anew.
 -- fType names a list, fID is the value sent to the panel, fDescription the text shown for it.
+-- Where the code gives no text for an entry, its name here is a plain descriptive one.
 BEGIN;
 
 CREATE TABLE KeyFunction (
