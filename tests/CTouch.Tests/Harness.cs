@@ -72,15 +72,17 @@ namespace CTouch.Tests
             return form;
         }
 
+        /// <summary>Each tab's scene or room list and its command grid, by tab index.</summary>
+        public static readonly String[] Lists = { "dgvSceneMode", "dgvLight", "dgvAC", "dgvCurtain" };
+        public static readonly String[] Grids = { "dgvScene_Command", "dgvLight_Command", "dgvAC_Command", "dgvCurtain_Command" };
+
         /// <summary>Selects a tab and one of its scene or room rows, then clicks its Read.</summary>
         public static DataGridView Read(Form1 form, Int32 tab, Int32 row, Int32 expectedRows)
         {
-            String[] lists = { "dgvSceneMode", "dgvLight", "dgvAC", "dgvCurtain" };
-            String[] grids = { "dgvScene_Command", "dgvLight_Command", "dgvAC_Command", "dgvCurtain_Command" };
             Get<TabControl>(form, "tabControl1").SelectedIndex = tab;
-            DataGridView list = Get<DataGridView>(form, lists[tab]);
+            DataGridView list = Get<DataGridView>(form, Lists[tab]);
             list.CurrentCell = list[0, row];
-            DataGridView grid = Get<DataGridView>(form, grids[tab]);
+            DataGridView grid = Get<DataGridView>(form, Grids[tab]);
             Get<Button>(form, "button" + (tab + 1)).PerformClick();
             WaitUntil(() => grid.Rows.Count == expectedRows, expectedRows + " rows");
             return grid;

@@ -8,9 +8,6 @@ namespace CTouch.Tests
 {
     public class SettingsTests
     {
-        private static readonly String[] Lists = { "dgvSceneMode", "dgvLight", "dgvAC", "dgvCurtain" };
-        private static readonly String[] Grids = { "dgvScene_Command", "dgvLight_Command", "dgvAC_Command", "dgvCurtain_Command" };
-
         #region Helpers
         /// <summary>
         /// Double-clicks the tab's command grid, runs the actions in the editor that opens, then
@@ -35,11 +32,11 @@ namespace CTouch.Tests
             }
             steps.Add(() => { frm.Close(); return true; });
 
-            Get(form, Lists[tab]).CurrentCell = Get(form, Lists[tab])[0, 0];
+            Get(form, Harness.Lists[tab]).CurrentCell = Get(form, Harness.Lists[tab])[0, 0];
             Dialogs dialogs = new Dialogs(steps.ToArray());
             using (dialogs)
             {
-                Harness.Raise(Get(form, Grids[tab]), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+                Harness.Raise(Get(form, Harness.Grids[tab]), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
             }
             return dialogs.Messages;
         }
@@ -105,7 +102,7 @@ namespace CTouch.Tests
 
                 Assert.Equal(new[] { "Information: Successfully!" }, messages);
                 String[] expected = { "2", "3", "0", "Universal Switch", "5(Switch no.)", "On(Switch Status)" };
-                DataGridView grid = Get(form, Grids[tab]);
+                DataGridView grid = Get(form, Harness.Grids[tab]);
                 Assert.Equal(expected, Harness.Texts(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "2"), 0, 1, 2, 4, 6, 8));
 
                 grid = Harness.Read(form, tab, 0, keys);
