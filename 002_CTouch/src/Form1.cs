@@ -59,18 +59,25 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvCurtain_Command.Rows.Clear();
-            if (dgvCurtain.CurrentRow != null && dgvCurtain.CurrentRow.Index >= 0)
+            try
             {
-                // Both ends of the range are inclusive. If From is greater than To, no request is
-                // sent. Each index is cast to a byte.
-                for (int i = (int)nudCurtain_From.Value; i <= (int)nudCurtain_To.Value; i++)
+                dgvCurtain_Command.Rows.Clear();
+                if (dgvCurtain.CurrentRow != null && dgvCurtain.CurrentRow.Index >= 0)
                 {
-                    // DoEvents lets the Invoke-ed replies from earlier requests be drawn while the
-                    // loop is still sending.
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)dgvCurtain.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    // Both ends of the range are inclusive. If From is greater than To, no request is
+                    // sent. Each index is cast to a byte.
+                    for (int i = (int)nudCurtain_From.Value; i <= (int)nudCurtain_To.Value; i++)
+                    {
+                        // DoEvents lets the Invoke-ed replies from earlier requests be drawn while the
+                        // loop is still sending.
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)dgvCurtain.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -79,16 +86,23 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvCurtain_Command.Rows.Clear();
-            // A header click gives row index -1, which sends nothing but still clears the command
-            // grid.
-            if (e.RowIndex >= 0)
+            try
             {
-                for (int i = (int)nudCurtain_From.Value; i <= (int)nudCurtain_To.Value; i++)
+                dgvCurtain_Command.Rows.Clear();
+                // A header click gives row index -1, which sends nothing but still clears the command
+                // grid.
+                if (e.RowIndex >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudCurtain_From.Value; i <= (int)nudCurtain_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.Curtain, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -98,14 +112,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvAC_Command.Rows.Clear();
-            if (dgvAC.CurrentRow != null && dgvAC.CurrentRow.Index >= 0)
+            try
             {
-                for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
+                dgvAC_Command.Rows.Clear();
+                if (dgvAC.CurrentRow != null && dgvAC.CurrentRow.Index >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)dgvAC.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)dgvAC.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -114,14 +135,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvAC_Command.Rows.Clear();
-            if (e.RowIndex >= 0)
+            try
             {
-                for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
+                dgvAC_Command.Rows.Clear();
+                if (e.RowIndex >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudAC_From.Value; i <= (int)nudAC_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.AC, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -131,14 +159,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvLight_Command.Rows.Clear();
-            if (dgvLight.CurrentRow != null && dgvLight.CurrentRow.Index >= 0)
+            try
             {
-                for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
+                dgvLight_Command.Rows.Clear();
+                if (dgvLight.CurrentRow != null && dgvLight.CurrentRow.Index >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)dgvLight.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)dgvLight.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -147,14 +182,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvLight_Command.Rows.Clear();
-            if (e.RowIndex >= 0)
+            try
             {
-                for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
+                dgvLight_Command.Rows.Clear();
+                if (e.RowIndex >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudLight_From.Value; i <= (int)nudLight_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.BidirectionalSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -196,13 +238,21 @@ namespace CTouch
             // double-click does nothing.
             if (dgvCommand.Rows.Count > 0)
             {
-                byte subnetID = byte.Parse(txtSubnetID.Text);
-                byte deviceID = byte.Parse(txtDeviceID.Text);
-                // The editor is modal. Edited rows come back through the Settings callback, which
-                // rebuilds this tab's grid.
-                frmSettings frm = new frmSettings(dgvCommand, mode, 1, subnetID, deviceID, id);
-                frm.Settings += new frmSettings.SettingsHandle(Settings);
-                frm.ShowDialog();
+                try
+                {
+                    byte subnetID = byte.Parse(txtSubnetID.Text);
+                    byte deviceID = byte.Parse(txtDeviceID.Text);
+                    // The editor is modal. Edited rows come back through the Settings callback,
+                    // which rebuilds this tab's grid. The closed editor is disposed.
+                    frmSettings frm = new frmSettings(dgvCommand, mode, 1, subnetID, deviceID, id);
+                    frm.Settings += new frmSettings.SettingsHandle(Settings);
+                    frm.ShowDialog();
+                    frm.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         private void Settings(DataGridView dgv, string mode)
@@ -260,14 +310,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvScene_Command.Rows.Clear();
-            if (dgvSceneMode.CurrentRow != null && dgvSceneMode.CurrentRow.Index >= 0)
+            try
             {
-                for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
+                dgvScene_Command.Rows.Clear();
+                if (dgvSceneMode.CurrentRow != null && dgvSceneMode.CurrentRow.Index >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)dgvSceneMode.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)dgvSceneMode.CurrentRow.Index, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -276,14 +333,21 @@ namespace CTouch
         {
             this.Cursor = Cursors.WaitCursor;
 
-            dgvScene_Command.Rows.Clear();
-            if (e.RowIndex >= 0)
+            try
             {
-                for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
+                dgvScene_Command.Rows.Clear();
+                if (e.RowIndex >= 0)
                 {
-                    Application.DoEvents();
-                    com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    for (int i = (int)nudScene_From.Value; i <= (int)nudScene_To.Value; i++)
+                    {
+                        Application.DoEvents();
+                        com.Read_Settings_Of_Specify_Command(byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.CTouchType.SceneSwitch, (byte)e.RowIndex, (byte)i, SYSAVEX.PortType.PT_LAN);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.Cursor = Cursors.Default;
@@ -293,8 +357,15 @@ namespace CTouch
         {
             // The address is changed from the last detected one to the values in the text boxes.
             // After a fresh detect with no reply, the old address is still 0.0. A non-numeric
-            // entry, or one above 255, makes byte.Parse throw.
-            com.Modify_Address(subnetID_Old, deviceID_Old, byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.PortType.PT_LAN);
+            // entry, or one above 255, makes byte.Parse throw, and the error is shown.
+            try
+            {
+                com.Modify_Address(subnetID_Old, deviceID_Old, byte.Parse(txtSubnetID.Text), byte.Parse(txtDeviceID.Text), SYSAVEX.PortType.PT_LAN);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         void Form1_Load(object sender, EventArgs e)
         {
@@ -370,10 +441,10 @@ namespace CTouch
                     break;
                 case SYSAVEX.OperateCodeResponse.OCR_CTOUCH_READ_SETTINGS_OF_SPECIFY_COMMAND:
                     DataGridView dgvCommand = new DataGridView();
-                    // The target grid is picked from the tab that is selected when the reply
-                    // arrives, not the tab that sent the request. A reply that comes in after the
-                    // user switches tabs lands in the other tab's grid.
-                    switch (tabControl1.SelectedIndex)
+                    // The target grid is picked from the reply's key group (byte 0, the CTouchType
+                    // that the request sent), whose values follow the tab order, so a reply that
+                    // comes in after the user switches tabs still lands in its own tab's grid.
+                    switch (addtional[0])
                     {
                         case 0:
                             dgvCommand = dgvScene_Command;
@@ -404,10 +475,10 @@ namespace CTouch
                     if (!isExist)
                     {
                         string type, parameter1, parameter2, parameter3;
-                        // The byte layout this call relies on is: [3] command index (zero-based),
-                        // [4] type, [5] subnet, [6] device, [7] parameter 1, [8] parameter 2, [9]
-                        // and [10] parameter 3 high and low.
-                        GetAddtionalDescription(addtional[4], addtional[7], addtional[8], addtional[9], addtional[10], out type, out parameter1, out parameter2, out parameter3);
+                        // The byte layout this call relies on is: [0] key group, [3] command index
+                        // (zero-based), [4] type, [5] subnet, [6] device, [7] parameter 1, [8]
+                        // parameter 2, [9] and [10] parameter 3 high and low.
+                        GetAddtionalDescription(addtional[0], addtional[4], addtional[7], addtional[8], addtional[9], addtional[10], out type, out parameter1, out parameter2, out parameter3);
 
                         dgvCommand.Rows.Add(1);
                         // SN is shown one-based, so index 0 appears as "1". The duplicate check
@@ -459,12 +530,12 @@ namespace CTouch
 
             return result;
         }
-        private void GetAddtionalDescription(byte type_Byte, byte parameter1_Byte, byte parameter2_Byte, byte parameter3_High_Byte, byte parameter3_Low_Byte, out string type, out string parameter1, out string parameter2, out string parameter3)
+        private void GetAddtionalDescription(byte group_Byte, byte type_Byte, byte parameter1_Byte, byte parameter2_Byte, byte parameter3_High_Byte, byte parameter3_Low_Byte, out string type, out string parameter1, out string parameter2, out string parameter3)
         {
             try
             {
                 string mode = string.Empty;
-                switch (tabControl1.SelectedIndex)
+                switch (group_Byte)
                 {
                     case 0:
                         mode = "CT - Scene";

@@ -638,6 +638,7 @@ namespace CTouch
                                     {
                                         cboSMSControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboSMSControl.SelectedIndexChanged -= new EventHandler(cboSMSControl_SelectedIndexChanged);
                                     cboSMSControl.SelectedIndexChanged += new EventHandler(cboSMSControl_SelectedIndexChanged);
                                     // Calling the handler at once writes the shown entry into the
                                     // row, so the caption and the hidden ID agree even if the user
@@ -661,6 +662,7 @@ namespace CTouch
                                     {
                                         cboPanelControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboPanelControl.SelectedIndexChanged -= new EventHandler(cboPanelControl_SelectedIndexChanged);
                                     cboPanelControl.SelectedIndexChanged += new EventHandler(cboPanelControl_SelectedIndexChanged);
                                     // Running the handler at once also rewrites parameter 2 and,
                                     // for sub-function 0, parameter 3 to suit the sub-function
@@ -691,6 +693,7 @@ namespace CTouch
                                     {
                                         cboZoneAudio2.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboZoneAudio2.SelectedIndexChanged -= new EventHandler(cboZoneAudio2_SelectedIndexChanged);
                                     cboZoneAudio2.SelectedIndexChanged += new EventHandler(cboZoneAudio2_SelectedIndexChanged);
                                     // Running the handler at once clears parameter 3 and refills
                                     // parameter 2 for the sub-function shown.
@@ -731,6 +734,7 @@ namespace CTouch
                                         // Substring throw, and only the error is shown.
                                         cboUniversalSwitch.Text = dgvCommand.CurrentCell.Value.ToString().Substring(0, dgvCommand.CurrentCell.Value.ToString().IndexOf("("));
                                     }
+                                    cboUniversalSwitch.SelectedIndexChanged -= new EventHandler(cboUniversalSwitch_SelectedIndexChanged);
                                     cboUniversalSwitch.SelectedIndexChanged += new EventHandler(cboUniversalSwitch_SelectedIndexChanged);
                                     cboUniversalSwitch_SelectedIndexChanged(cboUniversalSwitch, null);
                                     break;
@@ -774,7 +778,9 @@ namespace CTouch
                                         numeric.Value = Int32.Parse(tmp);
                                         scroll.Value = Int32.Parse(tmp);
                                     }
+                                    numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                     numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                    scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                     scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                     // Writes the current number back to the row at once, which
                                     // also brings the scroll bar in line.
@@ -799,6 +805,7 @@ namespace CTouch
                                         // before "(" is matched against the list.
                                         cboCurtainSwitch.Text = dgvCommand.CurrentCell.Value.ToString().Substring(0, dgvCommand.CurrentCell.Value.ToString().IndexOf("("));
                                     }
+                                    cboCurtainSwitch.SelectedIndexChanged -= new EventHandler(cboCurtainSwitch_SelectedIndexChanged);
                                     cboCurtainSwitch.SelectedIndexChanged += new EventHandler(cboCurtainSwitch_SelectedIndexChanged);
                                     cboCurtainSwitch_SelectedIndexChanged(cboCurtainSwitch, null);
                                     break;
@@ -836,6 +843,7 @@ namespace CTouch
                                                 // selected.
                                                 cboIRReceiver.Text = tmp;
                                             }
+                                            cboIRReceiver.SelectedIndexChanged -= new EventHandler(cboIRReceiver_SelectedIndexChanged);
                                             cboIRReceiver.SelectedIndexChanged += new EventHandler(cboIRReceiver_SelectedIndexChanged);
                                             cboIRReceiver_SelectedIndexChanged(cboIRReceiver, null);
                                             break;
@@ -858,6 +866,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboLockKeyOfPanel.Text = tmp;
                                             }
+                                            cboLockKeyOfPanel.SelectedIndexChanged -= new EventHandler(cboLockKeyOfPanel_SelectedIndexChanged);
                                             cboLockKeyOfPanel.SelectedIndexChanged += new EventHandler(cboLockKeyOfPanel_SelectedIndexChanged);
                                             cboLockKeyOfPanel_SelectedIndexChanged(cboLockKeyOfPanel, null);
                                             break;
@@ -880,6 +889,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACPower.Text = tmp;
                                             }
+                                            cboACPower.SelectedIndexChanged -= new EventHandler(cboACPower_SelectedIndexChanged);
                                             cboACPower.SelectedIndexChanged += new EventHandler(cboACPower_SelectedIndexChanged);
                                             cboACPower_SelectedIndexChanged(cboACPower, null);
                                             break;
@@ -902,6 +912,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACCoolingSetpoint.Text = tmp;
                                             }
+                                            cboACCoolingSetpoint.SelectedIndexChanged -= new EventHandler(cboACCoolingSetpoint_SelectedIndexChanged);
                                             cboACCoolingSetpoint.SelectedIndexChanged += new EventHandler(cboACCoolingSetpoint_SelectedIndexChanged);
                                             cboACCoolingSetpoint_SelectedIndexChanged(cboACCoolingSetpoint, null);
                                             break;
@@ -924,6 +935,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACFANSpeed.Text = tmp;
                                             }
+                                            cboACFANSpeed.SelectedIndexChanged -= new EventHandler(cboACFANSpeed_SelectedIndexChanged);
                                             cboACFANSpeed.SelectedIndexChanged += new EventHandler(cboACFANSpeed_SelectedIndexChanged);
                                             cboACFANSpeed_SelectedIndexChanged(cboACFANSpeed, null);
                                             break;
@@ -946,6 +958,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACMode.Text = tmp;
                                             }
+                                            cboACMode.SelectedIndexChanged -= new EventHandler(cboACMode_SelectedIndexChanged);
                                             cboACMode.SelectedIndexChanged += new EventHandler(cboACMode_SelectedIndexChanged);
                                             cboACMode_SelectedIndexChanged(cboACMode, null);
                                             break;
@@ -968,6 +981,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACHeatingSetpoint.Text = tmp;
                                             }
+                                            cboACHeatingSetpoint.SelectedIndexChanged -= new EventHandler(cboACHeatingSetpoint_SelectedIndexChanged);
                                             cboACHeatingSetpoint.SelectedIndexChanged += new EventHandler(cboACHeatingSetpoint_SelectedIndexChanged);
                                             cboACHeatingSetpoint_SelectedIndexChanged(cboACHeatingSetpoint, null);
                                             break;
@@ -990,6 +1004,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboACAutoSetpoint.Text = tmp;
                                             }
+                                            cboACAutoSetpoint.SelectedIndexChanged -= new EventHandler(cboACAutoSetpoint_SelectedIndexChanged);
                                             cboACAutoSetpoint.SelectedIndexChanged += new EventHandler(cboACAutoSetpoint_SelectedIndexChanged);
                                             cboACAutoSetpoint_SelectedIndexChanged(cboACAutoSetpoint, null);
                                             break;
@@ -1021,6 +1036,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboLCDBacklight.Text = tmp;
                                             }
+                                            cboLCDBacklight.SelectedIndexChanged -= new EventHandler(cboLCDBacklight_SelectedIndexChanged);
                                             cboLCDBacklight.SelectedIndexChanged += new EventHandler(cboLCDBacklight_SelectedIndexChanged);
                                             cboLCDBacklight_SelectedIndexChanged(cboLCDBacklight, null);
                                             break;
@@ -1043,6 +1059,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboLockACPage.Text = tmp;
                                             }
+                                            cboLockACPage.SelectedIndexChanged -= new EventHandler(cboLockACPage_SelectedIndexChanged);
                                             cboLockACPage.SelectedIndexChanged += new EventHandler(cboLockACPage_SelectedIndexChanged);
                                             cboLockACPage_SelectedIndexChanged(cboLockACPage, null);
                                             break;
@@ -1080,7 +1097,9 @@ namespace CTouch
                                                 numeric.Value = Int32.Parse(tmp);
                                                 scroll.Value = Int32.Parse(tmp);
                                             }
+                                            numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                             numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                            scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                             scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                             numeric_ValueChanged(null, null);
                                             break;
@@ -1118,7 +1137,9 @@ namespace CTouch
                                                 numeric.Value = Int32.Parse(tmp);
                                                 scroll.Value = Int32.Parse(tmp);
                                             }
+                                            numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                             numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                            scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                             scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                             numeric_ValueChanged(null, null);
                                             break;
@@ -1153,6 +1174,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboDryTemperature.Text = tmp;
                                             }
+                                            cboDryTemperature.SelectedIndexChanged -= new EventHandler(cboDryTemperature_SelectedIndexChanged);
                                             cboDryTemperature.SelectedIndexChanged += new EventHandler(cboDryTemperature_SelectedIndexChanged);
                                             cboDryTemperature_SelectedIndexChanged(cboDryTemperature, null);
                                             break;
@@ -1175,6 +1197,7 @@ namespace CTouch
                                                 tmp = tmp.Substring(0, tmp.IndexOf("("));
                                                 cboFloorHeatingPower.Text = tmp;
                                             }
+                                            cboFloorHeatingPower.SelectedIndexChanged -= new EventHandler(cboFloorHeatingPower_SelectedIndexChanged);
                                             cboFloorHeatingPower.SelectedIndexChanged += new EventHandler(cboFloorHeatingPower_SelectedIndexChanged);
                                             cboFloorHeatingPower_SelectedIndexChanged(cboFloorHeatingPower, null);
                                             break;
@@ -1197,6 +1220,7 @@ namespace CTouch
                                                 // whole cell text is matched against the list.
                                                 cboFloorHeatingMode.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboFloorHeatingMode.SelectedIndexChanged -= new EventHandler(cboFloorHeatingMode_SelectedIndexChanged);
                                             cboFloorHeatingMode.SelectedIndexChanged += new EventHandler(cboFloorHeatingMode_SelectedIndexChanged);
                                             cboFloorHeatingMode_SelectedIndexChanged(cboFloorHeatingMode, null);
                                             break;
@@ -1243,7 +1267,9 @@ namespace CTouch
                                         numeric.Value = Int32.Parse(tmp);
                                         scroll.Value = Int32.Parse(tmp);
                                     }
+                                    numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                     numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                    scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                     scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                     numeric_ValueChanged(null, null);
                                     break;
@@ -1266,6 +1292,7 @@ namespace CTouch
                                         // text is matched.
                                         cboSecurityModule.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboSecurityModule.SelectedIndexChanged -= new EventHandler(cboSecurityModule_SelectedIndexChanged);
                                     cboSecurityModule.SelectedIndexChanged += new EventHandler(cboSecurityModule_SelectedIndexChanged);
                                     cboSecurityModule_SelectedIndexChanged(cboSecurityModule, null);
                                     break;
@@ -1292,6 +1319,7 @@ namespace CTouch
                                             {
                                                 cboSourceControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboSourceControl.SelectedIndexChanged -= new EventHandler(cboSourceControl_SelectedIndexChanged);
                                             cboSourceControl.SelectedIndexChanged += new EventHandler(cboSourceControl_SelectedIndexChanged);
                                             cboSourceControl_SelectedIndexChanged(cboSourceControl, null);
                                             break;
@@ -1312,6 +1340,7 @@ namespace CTouch
                                             {
                                                 cboPlayMode.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayMode.SelectedIndexChanged -= new EventHandler(cboPlayMode_SelectedIndexChanged);
                                             cboPlayMode.SelectedIndexChanged += new EventHandler(cboPlayMode_SelectedIndexChanged);
                                             cboPlayMode_SelectedIndexChanged(cboPlayMode, null);
                                             break;
@@ -1332,6 +1361,7 @@ namespace CTouch
                                             {
                                                 cboPlayListRadioChannel.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayListRadioChannel.SelectedIndexChanged -= new EventHandler(cboPlayListRadioChannel_SelectedIndexChanged);
                                             cboPlayListRadioChannel.SelectedIndexChanged += new EventHandler(cboPlayListRadioChannel_SelectedIndexChanged);
                                             cboPlayListRadioChannel_SelectedIndexChanged(cboPlayListRadioChannel, null);
                                             break;
@@ -1352,6 +1382,7 @@ namespace CTouch
                                             {
                                                 cboPlayControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayControl.SelectedIndexChanged -= new EventHandler(cboPlayControl_SelectedIndexChanged);
                                             cboPlayControl.SelectedIndexChanged += new EventHandler(cboPlayControl_SelectedIndexChanged);
                                             cboPlayControl_SelectedIndexChanged(cboPlayControl, null);
                                             break;
@@ -1372,6 +1403,7 @@ namespace CTouch
                                             {
                                                 cboVolumeControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboVolumeControl.SelectedIndexChanged -= new EventHandler(cboVolumeControl_SelectedIndexChanged);
                                             cboVolumeControl.SelectedIndexChanged += new EventHandler(cboVolumeControl_SelectedIndexChanged);
                                             cboVolumeControl_SelectedIndexChanged(cboVolumeControl, null);
                                             break;
@@ -1436,6 +1468,7 @@ namespace CTouch
                                         tmp = "00:" + tmp.Substring(0, tmp.IndexOf("("));
                                         date.Value = DateTime.Parse(tmp);
                                     }
+                                    date.ValueChanged -= new EventHandler(date_ValueChanged);
                                     date.ValueChanged += new EventHandler(date_ValueChanged);
                                     // Writes the picker's time into the row at once, so both bytes
                                     // match the caption shown.
@@ -1480,6 +1513,7 @@ namespace CTouch
                                                         // "VOL: 49%", so it is selected by whole-text match.
                                                         cboVOL.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboVOL.SelectedIndexChanged -= new EventHandler(cboVOL_SelectedIndexChanged);
                                                     cboVOL.SelectedIndexChanged += new EventHandler(cboVOL_SelectedIndexChanged);
                                                     cboVOL_SelectedIndexChanged(cboVOL, null);
                                                     break;
@@ -1500,6 +1534,7 @@ namespace CTouch
                                                     {
                                                         cboTREBLE.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboTREBLE.SelectedIndexChanged -= new EventHandler(cboTREBLE_SelectedIndexChanged);
                                                     cboTREBLE.SelectedIndexChanged += new EventHandler(cboTREBLE_SelectedIndexChanged);
                                                     cboTREBLE_SelectedIndexChanged(cboTREBLE, null);
                                                     break;
@@ -1520,6 +1555,7 @@ namespace CTouch
                                                     {
                                                         cboBASS.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboBASS.SelectedIndexChanged -= new EventHandler(cboBASS_SelectedIndexChanged);
                                                     cboBASS.SelectedIndexChanged += new EventHandler(cboBASS_SelectedIndexChanged);
                                                     cboBASS_SelectedIndexChanged(cboBASS, null);
                                                     break;
@@ -2975,13 +3011,13 @@ namespace CTouch
                                 case 103:
                                     // Parameter 3 is a 16-bit number split into two bytes, e.g.
                                     // 300 gives high 1 and low 44 (300 = 1 * 256 + 44). Both parts
-                                    // must fit a byte at save, so typed values must lie between 0
-                                    // and 65535.
+                                    // must fit a byte at save, so a typed value outside 0 to 65535
+                                    // is stored as 0.
                                     if ((parameter1ID == 3 && (parameter2ID == 3 || parameter2ID == 6)) || parameter1ID == 6)
                                     {
                                         Int32.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out nCollect);
                                         
-                                        if (nCollect == -1)
+                                        if (nCollect < 0 || nCollect > 65535)
                                         {
                                             nCollect = 0;
                                         }
@@ -3084,12 +3120,15 @@ namespace CTouch
                     Settings(dgvCommand, mode);
                 }
 
-                // Reached only when no row threw. Any exception skips straight to the error
-                // message.
+                // Reached only when no row threw. Any exception skips to the catch, which gives
+                // the window back and shows the error.
                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
+                prgCommand.Visible = false;
+                this.Cursor = Cursors.Default;
+                grpMoodSettings.Enabled = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -183,6 +183,10 @@ namespace CTouch.Tests
                 {
                     Type(dgv, 0, "colSubnetID", "N/A");
                     Harness.Get<Button>(frm, "btnSave").PerformClick();
+                    // The window is given back: grid and buttons usable, no progress or wait cursor.
+                    Assert.True(Harness.Get<GroupBox>(frm, "grpMoodSettings").Enabled);
+                    Assert.False(Harness.Get<ProgressBar>(frm, "prgCommand").Visible);
+                    Assert.Equal(Cursors.Default, frm.Cursor);
                 });
 
                 Assert.Single(messages);
