@@ -1,7 +1,7 @@
 // STAND-IN: a plain stand-in for the touch panel on the bus, a device that is not here.
 // It listens for UDP datagrams on 127.0.0.1 and answers the four requests the setup tool sends
 // (detect address, modify address, read key, write key) from the state it holds; it knows
-// nothing else of the real panel. Packet layout: see 001_SYSAVEX/src/Communication.cs.
+// nothing else of the real panel. Packet layout: see SYSAVEX/src/Communication.cs.
 //
 // Usage: PanelStub.exe [port] [subnet ID] [device ID]   (defaults: 6000 1 222)
 using System;
