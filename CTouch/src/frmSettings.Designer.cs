@@ -19,7 +19,7 @@ namespace CTouch
         {
             this.btnSave = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
-            this.grpMoodSettings = new System.Windows.Forms.GroupBox();
+            this.grpSettings = new System.Windows.Forms.GroupBox();
             this.prgCommand = new System.Windows.Forms.ProgressBar();
             this.dgvCommand = new System.Windows.Forms.DataGridView();
             this.chkSync_SubnetID = new System.Windows.Forms.CheckBox();
@@ -40,7 +40,7 @@ namespace CTouch
             this.colParameter3ID_High = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParameter3ID_Low = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParameter3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.grpMoodSettings.SuspendLayout();
+            this.grpSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCommand)).BeginInit();
             this.SuspendLayout();
             // 
@@ -66,17 +66,17 @@ namespace CTouch
             this.btnExit.Text = "Exit";
             this.btnExit.UseVisualStyleBackColor = true;
             // 
-            // grpMoodSettings
+            // grpSettings
             // 
-            this.grpMoodSettings.Controls.Add(this.prgCommand);
-            this.grpMoodSettings.Controls.Add(this.dgvCommand);
-            this.grpMoodSettings.Controls.Add(this.btnExit);
-            this.grpMoodSettings.Controls.Add(this.btnSave);
-            this.grpMoodSettings.Location = new System.Drawing.Point(12, 11);
-            this.grpMoodSettings.Name = "grpMoodSettings";
-            this.grpMoodSettings.Size = new System.Drawing.Size(969, 500);
-            this.grpMoodSettings.TabIndex = 1;
-            this.grpMoodSettings.TabStop = false;
+            this.grpSettings.Controls.Add(this.prgCommand);
+            this.grpSettings.Controls.Add(this.dgvCommand);
+            this.grpSettings.Controls.Add(this.btnExit);
+            this.grpSettings.Controls.Add(this.btnSave);
+            this.grpSettings.Location = new System.Drawing.Point(12, 11);
+            this.grpSettings.Name = "grpSettings";
+            this.grpSettings.Size = new System.Drawing.Size(969, 500);
+            this.grpSettings.TabIndex = 1;
+            this.grpSettings.TabStop = false;
             // 
             // prgCommand
             // 
@@ -300,12 +300,12 @@ namespace CTouch
             this.Controls.Add(this.chkSync_Type);
             this.Controls.Add(this.chkSync_DeviceID);
             this.Controls.Add(this.chkSync_SubnetID);
-            this.Controls.Add(this.grpMoodSettings);
+            this.Controls.Add(this.grpSettings);
             this.Name = "frmSettings";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Edit Command Function";
-            this.Load += new System.EventHandler(this.frmBedsideSettings_Load);
-            this.grpMoodSettings.ResumeLayout(false);
+            this.Load += new System.EventHandler(this.frmSettings_Load);
+            this.grpSettings.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvCommand)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -314,7 +314,7 @@ namespace CTouch
 
         #endregion
 
-        private System.Windows.Forms.GroupBox grpMoodSettings;
+        private System.Windows.Forms.GroupBox grpSettings;
         private System.Windows.Forms.ProgressBar prgCommand;
         private System.Windows.Forms.DataGridView dgvCommand;
         private System.Windows.Forms.Button btnExit;

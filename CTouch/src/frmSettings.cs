@@ -35,7 +35,7 @@ namespace CTouch
         /// Starts true so that grid writes made before the rows are loaded never trigger the sync
         /// copy in dgvCommand_CellValueChanged.
         /// </summary>
-        bool pain = true;
+        bool loading = true;
 
         DataGridView dgv;
         DataTable dtKeyFunction;
@@ -117,7 +117,7 @@ namespace CTouch
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void frmBedsideSettings_Load(object sender, EventArgs e)
+        private void frmSettings_Load(object sender, EventArgs e)
         {
             try
             {
@@ -134,11 +134,11 @@ namespace CTouch
                 
                 InitComboBox();
 
-                // pain stays true while rows are filled, so dgvCommand_CellValueChanged ignores
+                // loading stays true while rows are filled, so dgvCommand_CellValueChanged ignores
                 // these writes. The sync code reads colTypeID from every row, so it must stay off
                 // until all rows are complete. If anything below throws, the reset after the loop
                 // is skipped and sync stays off for the rest of the form's life.
-                pain = true;
+                loading = true;
                 dgvCommand.Rows.Clear();
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
@@ -156,7 +156,7 @@ namespace CTouch
                         dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells[col.Name.Substring(0, col.Name.LastIndexOf("_"))].Value = row.Cells[col.Name].Value.ToString();
                     }
                 }
-                pain = false;
+                loading = false;
             }
             catch (Exception ex)
             {
@@ -3057,7 +3057,7 @@ namespace CTouch
                 this.Cursor = Cursors.WaitCursor;
                 // The group holding the grid and buttons is disabled during the write so the rows
                 // cannot change while they are sent.
-                grpMoodSettings.Enabled = false;
+                grpSettings.Enabled = false;
 
                 // Modes not listed below keep SceneSwitch.
                 CTouchType tmpType = CTouchType.SceneSwitch;
@@ -3111,7 +3111,7 @@ namespace CTouch
 
                 prgCommand.Visible = false;
                 this.Cursor = Cursors.Default;
-                grpMoodSettings.Enabled = true;
+                grpSettings.Enabled = true;
 
                 // Raised only after every row has been written, passing the edited grid and mode
                 // so the owner can take the values back.
@@ -3128,7 +3128,7 @@ namespace CTouch
             {
                 prgCommand.Visible = false;
                 this.Cursor = Cursors.Default;
-                grpMoodSettings.Enabled = true;
+                grpSettings.Enabled = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -3154,8 +3154,8 @@ namespace CTouch
         {
             try
             {
-                // Skipped while pain is true, which covers the initial filling of the rows.
-                if (!pain)
+                // Skipped while loading is true, which covers the initial filling of the rows.
+                if (!loading)
                 {
                     switch (dgvCommand.Columns[e.ColumnIndex].Name)
                     {

@@ -184,7 +184,7 @@ namespace CTouch.Tests
                     Type(dgv, 0, "colSubnetID", "N/A");
                     Harness.Get<Button>(frm, "btnSave").PerformClick();
                     // The window is given back: grid and buttons usable, no progress or wait cursor.
-                    Assert.True(Harness.Get<GroupBox>(frm, "grpMoodSettings").Enabled);
+                    Assert.True(Harness.Get<GroupBox>(frm, "grpSettings").Enabled);
                     Assert.False(Harness.Get<ProgressBar>(frm, "prgCommand").Visible);
                     Assert.Equal(Cursors.Default, frm.Cursor);
                 });
