@@ -513,7 +513,7 @@ namespace CTouch
             {
                 // When several rows match, the first one in fType, fID order is used. An empty
                 // table or no match gives "N/A".
-                DataRow[] drs = dtKeyFunction.Select("fType = '" + type + "' AND fID = " + id + "");
+                DataRow[] drs = dtKeyFunction.Select("fType = '" + type + "' AND fID = " + id);
                 if (drs.Length > 0)
                 {
                     result = drs[0]["fDescription"].ToString();
@@ -555,7 +555,7 @@ namespace CTouch
                 // A type byte of 0 or 0xFF is described with the key-function entry whose fID is
                 // 3. Types 0 and 3 therefore show the same text and keep all three parameters as
                 // "N/A".
-                type = ((type_Byte == 0xFF || type_Byte == 0) ? GetKeyFunctionDesc(mode, byte.Parse("3")) : GetKeyFunctionDesc(mode, type_Byte));
+                type = ((type_Byte == 0xFF || type_Byte == 0) ? GetKeyFunctionDesc(mode, 3) : GetKeyFunctionDesc(mode, type_Byte));
                 parameter1 = "N/A";
                 parameter2 = "N/A";
                 parameter3 = "N/A";

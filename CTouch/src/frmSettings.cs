@@ -122,7 +122,7 @@ namespace CTouch
             try
             {
                 com.localIPAddress = "0.0.0.0";
-                Boolean bInit = com.InitSocket(PortType.PT_LAN);
+                com.InitSocket(PortType.PT_LAN);
 
                 com.DataArrival += new SYSAVEX.Communication.DataArrivalHandler(com_DataArrival);
 
