@@ -42,7 +42,7 @@ namespace CTouch
             this.nudScene_From = new System.Windows.Forms.NumericUpDown();
             this.nudScene_To = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnScene_Read = new System.Windows.Forms.Button();
             this.colSN_Scene = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSubnetID_Scene = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDeviceID_Scene = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -56,7 +56,7 @@ namespace CTouch
             this.colParameter3ID_Low_Scene = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParameter3_Scene = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnLight_Read = new System.Windows.Forms.Button();
             this.nudLight_To = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
             this.nudLight_From = new System.Windows.Forms.NumericUpDown();
@@ -78,7 +78,7 @@ namespace CTouch
             this.colParameter3ID_Low_Light = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParameter3_Light = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnAC_Read = new System.Windows.Forms.Button();
             this.nudAC_To = new System.Windows.Forms.NumericUpDown();
             this.label5 = new System.Windows.Forms.Label();
             this.nudAC_From = new System.Windows.Forms.NumericUpDown();
@@ -100,7 +100,7 @@ namespace CTouch
             this.colParameter3ID_Low_AC = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParameter3_AC = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnCurtain_Read = new System.Windows.Forms.Button();
             this.nudCurtain_To = new System.Windows.Forms.NumericUpDown();
             this.label7 = new System.Windows.Forms.Label();
             this.nudCurtain_From = new System.Windows.Forms.NumericUpDown();
@@ -371,7 +371,7 @@ namespace CTouch
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.btnScene_Read);
             this.groupBox2.Controls.Add(this.nudScene_To);
             this.groupBox2.Controls.Add(this.label2);
             this.groupBox2.Controls.Add(this.nudScene_From);
@@ -428,14 +428,14 @@ namespace CTouch
             this.label2.TabIndex = 26;
             this.label2.Text = "To:";
             // 
-            // button1
+            // btnScene_Read
             // 
-            this.button1.Location = new System.Drawing.Point(340, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 28;
-            this.button1.Text = "Read";
-            this.button1.UseVisualStyleBackColor = true;
+            this.btnScene_Read.Location = new System.Drawing.Point(340, 18);
+            this.btnScene_Read.Name = "btnScene_Read";
+            this.btnScene_Read.Size = new System.Drawing.Size(75, 23);
+            this.btnScene_Read.TabIndex = 28;
+            this.btnScene_Read.Text = "Read";
+            this.btnScene_Read.UseVisualStyleBackColor = true;
             // 
             // colSN_Scene
             // 
@@ -527,7 +527,7 @@ namespace CTouch
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.button2);
+            this.groupBox3.Controls.Add(this.btnLight_Read);
             this.groupBox3.Controls.Add(this.nudLight_To);
             this.groupBox3.Controls.Add(this.label3);
             this.groupBox3.Controls.Add(this.nudLight_From);
@@ -540,14 +540,14 @@ namespace CTouch
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Command";
             // 
-            // button2
+            // btnLight_Read
             // 
-            this.button2.Location = new System.Drawing.Point(340, 18);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 28;
-            this.button2.Text = "Read";
-            this.button2.UseVisualStyleBackColor = true;
+            this.btnLight_Read.Location = new System.Drawing.Point(340, 18);
+            this.btnLight_Read.Name = "btnLight_Read";
+            this.btnLight_Read.Size = new System.Drawing.Size(75, 23);
+            this.btnLight_Read.TabIndex = 28;
+            this.btnLight_Read.Text = "Read";
+            this.btnLight_Read.UseVisualStyleBackColor = true;
             // 
             // nudLight_To
             // 
@@ -750,7 +750,7 @@ namespace CTouch
             // 
             // groupBox5
             // 
-            this.groupBox5.Controls.Add(this.button3);
+            this.groupBox5.Controls.Add(this.btnAC_Read);
             this.groupBox5.Controls.Add(this.nudAC_To);
             this.groupBox5.Controls.Add(this.label5);
             this.groupBox5.Controls.Add(this.nudAC_From);
@@ -763,14 +763,14 @@ namespace CTouch
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Command";
             // 
-            // button3
+            // btnAC_Read
             // 
-            this.button3.Location = new System.Drawing.Point(340, 18);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 28;
-            this.button3.Text = "Read";
-            this.button3.UseVisualStyleBackColor = true;
+            this.btnAC_Read.Location = new System.Drawing.Point(340, 18);
+            this.btnAC_Read.Name = "btnAC_Read";
+            this.btnAC_Read.Size = new System.Drawing.Size(75, 23);
+            this.btnAC_Read.TabIndex = 28;
+            this.btnAC_Read.Text = "Read";
+            this.btnAC_Read.UseVisualStyleBackColor = true;
             // 
             // nudAC_To
             // 
@@ -973,7 +973,7 @@ namespace CTouch
             // 
             // groupBox7
             // 
-            this.groupBox7.Controls.Add(this.button4);
+            this.groupBox7.Controls.Add(this.btnCurtain_Read);
             this.groupBox7.Controls.Add(this.nudCurtain_To);
             this.groupBox7.Controls.Add(this.label7);
             this.groupBox7.Controls.Add(this.nudCurtain_From);
@@ -986,14 +986,14 @@ namespace CTouch
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Command";
             // 
-            // button4
+            // btnCurtain_Read
             // 
-            this.button4.Location = new System.Drawing.Point(340, 18);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 28;
-            this.button4.Text = "Read";
-            this.button4.UseVisualStyleBackColor = true;
+            this.btnCurtain_Read.Location = new System.Drawing.Point(340, 18);
+            this.btnCurtain_Read.Name = "btnCurtain_Read";
+            this.btnCurtain_Read.Size = new System.Drawing.Size(75, 23);
+            this.btnCurtain_Read.TabIndex = 28;
+            this.btnCurtain_Read.Text = "Read";
+            this.btnCurtain_Read.UseVisualStyleBackColor = true;
             // 
             // nudCurtain_To
             // 
@@ -1269,7 +1269,7 @@ namespace CTouch
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dgvSceneMode;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnScene_Read;
         private System.Windows.Forms.NumericUpDown nudScene_To;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.NumericUpDown nudScene_From;
@@ -1287,7 +1287,7 @@ namespace CTouch
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3ID_Low_Scene;
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3_Scene;
         private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnLight_Read;
         private System.Windows.Forms.NumericUpDown nudLight_To;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.NumericUpDown nudLight_From;
@@ -1309,7 +1309,7 @@ namespace CTouch
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3ID_Low_Light;
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3_Light;
         private System.Windows.Forms.GroupBox groupBox5;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnAC_Read;
         private System.Windows.Forms.NumericUpDown nudAC_To;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.NumericUpDown nudAC_From;
@@ -1331,7 +1331,7 @@ namespace CTouch
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3ID_Low_AC;
         private System.Windows.Forms.DataGridViewTextBoxColumn colParameter3_AC;
         private System.Windows.Forms.GroupBox groupBox7;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button btnCurtain_Read;
         private System.Windows.Forms.NumericUpDown nudCurtain_To;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.NumericUpDown nudCurtain_From;

@@ -37,25 +37,25 @@ namespace CTouch
             this.btnSaveAddress.Click += new EventHandler(btnSaveAddress_Click);
 
             this.dgvSceneMode.CellMouseClick += new DataGridViewCellMouseEventHandler(dgvSceneMode_CellMouseClick);
-            this.button1.Click += new EventHandler(button1_Click);
+            this.btnScene_Read.Click += new EventHandler(btnScene_Read_Click);
             this.dgvScene_Command.MouseDoubleClick += new MouseEventHandler(dgvCommand_MouseDoubleClick);
 
             this.dgvLight.CellMouseClick += new DataGridViewCellMouseEventHandler(dgvLight_CellMouseClick);
-            this.button2.Click += new EventHandler(button2_Click);
+            this.btnLight_Read.Click += new EventHandler(btnLight_Read_Click);
             this.dgvLight_Command.MouseDoubleClick += new MouseEventHandler(dgvCommand_MouseDoubleClick);
 
             this.dgvAC.CellMouseClick += new DataGridViewCellMouseEventHandler(dgvAC_CellMouseClick);
-            this.button3.Click += new EventHandler(button3_Click);
+            this.btnAC_Read.Click += new EventHandler(btnAC_Read_Click);
             this.dgvAC_Command.MouseDoubleClick += new MouseEventHandler(dgvCommand_MouseDoubleClick);
             
             this.dgvCurtain.CellMouseClick += new DataGridViewCellMouseEventHandler(dgvCurtain_CellMouseClick);
-            this.button4.Click += new EventHandler(button4_Click);
+            this.btnCurtain_Read.Click += new EventHandler(btnCurtain_Read_Click);
             this.dgvCurtain_Command.MouseDoubleClick += new MouseEventHandler(dgvCommand_MouseDoubleClick);
         }
         #endregion
 
         #region Button Events
-        private void button4_Click(object sender, EventArgs e)
+        private void btnCurtain_Read_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
 
@@ -108,7 +108,7 @@ namespace CTouch
             this.Cursor = Cursors.Default;
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnAC_Read_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
 
@@ -155,7 +155,7 @@ namespace CTouch
             this.Cursor = Cursors.Default;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnLight_Read_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
 
@@ -306,7 +306,7 @@ namespace CTouch
             // form.
             com.DataArrival -= new SYSAVEX.Communication.DataArrivalHandler(com_DataArrival);
         }
-        void button1_Click(object sender, EventArgs e)
+        void btnScene_Read_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
 

@@ -72,9 +72,10 @@ namespace CTouch.Tests
             return form;
         }
 
-        /// <summary>Each tab's scene or room list and its command grid, by tab index.</summary>
+        /// <summary>Each tab's scene or room list, its command grid and its Read button, by tab index.</summary>
         public static readonly String[] Lists = { "dgvSceneMode", "dgvLight", "dgvAC", "dgvCurtain" };
         public static readonly String[] Grids = { "dgvScene_Command", "dgvLight_Command", "dgvAC_Command", "dgvCurtain_Command" };
+        public static readonly String[] Buttons = { "btnScene_Read", "btnLight_Read", "btnAC_Read", "btnCurtain_Read" };
 
         /// <summary>Selects a tab and one of its scene or room rows, then clicks its Read.</summary>
         public static DataGridView Read(Form1 form, Int32 tab, Int32 row, Int32 expectedRows)
@@ -83,7 +84,7 @@ namespace CTouch.Tests
             DataGridView list = Get<DataGridView>(form, Lists[tab]);
             list.CurrentCell = list[0, row];
             DataGridView grid = Get<DataGridView>(form, Grids[tab]);
-            Get<Button>(form, "button" + (tab + 1)).PerformClick();
+            Get<Button>(form, Buttons[tab]).PerformClick();
             WaitUntil(() => grid.Rows.Count == expectedRows, expectedRows + " rows");
             return grid;
         }
